@@ -1,5 +1,3 @@
-using GMap.NET;
-
 namespace WAW
 {
     /// <summary>

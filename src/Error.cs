@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,6 +9,11 @@ namespace WAW
 {
     static class Error
     {
+        /// <summary>
+        /// Alle Meldungen von ProcessMessage, für das LogWindow.
+        /// </summary>
+        public static readonly List<string> Messages = new List<string>();
+
         public static void Console(Exception e)
         {
             SendError(e);
@@ -15,10 +21,15 @@ namespace WAW
 
         public static void Console(string m)
         {
+            System.Console.WriteLine(m);
         }
 
         public static void ProcessMessage(string m)
         {
+            lock (Messages)
+            {
+                Messages.Add(DateTime.Now.ToLongTimeString() + "  " + m);
+            }
         }
 
         /// <summary>
@@ -50,8 +61,8 @@ namespace WAW
                 c.Add("stacktrace", e.StackTrace);
                 c.Add("os", Environment.OSVersion.ToString());
 
-                // Console(string) has an empty body, so these echoes print nothing; the
-                // Console(Exception) overload is the one that sends.
+                // These echoes go to standard output; the Console(Exception) overload is the one
+                // that sends.
                 Console(e.GetType().ToString());
                 Console(e.Message);
                 Console(Assembly.GetExecutingAssembly().GetName().Version.ToString());

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Text;
 using WAW.Properties;
 using WAW;
@@ -90,6 +92,12 @@ namespace WAW
                 ResourceStrings = new ResourceManager("WAW.Resources.MyStrings", typeof(Mainframe).Assembly);
 
                 Frequencies = new Dictionary<string, List<double>>();
+                // Frequencies.txt neben der exe: je Zeile ein Name und bis zu 11 Frequenzen in kHz.
+                foreach (string line in File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(Global).Assembly.Location), "Frequencies.txt")))
+                {
+                    string[] parts = line.Split(';');
+                    Frequencies[parts[0]] = parts.Skip(1).Select(f => Convert.ToDouble(f, CultureInfo.InvariantCulture)).ToList();
+                }
             }
             catch (Exception e)
             {
@@ -104,7 +112,7 @@ namespace WAW
                 // download land in the same fallback below.
                 if (Settings.Default.SunDataAuto)
                 {
-                    SunData Check = SunData.GetSunDataByJalmerel();
+                    SunData Check = SunData.GetSunDataByYachfunk();
                     Error.ProcessMessage(Check.ToString());
                     if (Check != null)
                     {
@@ -213,7 +221,7 @@ namespace WAW
                 {
                     if (Settings.Default.FindGPSAutomatically)
                     {
-                        if (Mouse.Status != GPSModus.connected) { Mouse.Connect(); }
+                        if (Mouse.Status != Mouse.GPSStatus.Connected) { Mouse.Connect(); }
                         _GPSDataImport = value;
                         Settings.Default.GPSDataImport = value;
                         if (GPSDataImportChanged != null)
@@ -221,7 +229,7 @@ namespace WAW
                             GPSDataImportChanged(value);
                         }
                     }
-                    else if (Mouse.Status != GPSModus.connected)
+                    else if (Mouse.Status != Mouse.GPSStatus.Connected)
                     {
                         // The event is still raised with false, so controls that were switched on
                         // can switch back.
@@ -233,7 +241,7 @@ namespace WAW
                             GPSDataImportChanged(false);
                         }
                     }
-                    else if (Mouse.Status == GPSModus.connected)
+                    else if (Mouse.Status == Mouse.GPSStatus.Connected)
                     {
                         _GPSDataImport = true;
                         Settings.Default.GPSDataImport = true;

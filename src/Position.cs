@@ -517,7 +517,7 @@ namespace WAW
                                     System.Windows.Forms.Form.ActiveForm.Location.X + System.Windows.Forms.Form.ActiveForm.Size.Width / 2 - NW.Size.Width / 2,
                                     System.Windows.Forms.Form.ActiveForm.Location.Y + System.Windows.Forms.Form.ActiveForm.Size.Height / 2 - NW.Size.Height / 2); if (NW.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
-                                    if (NW.AnswerType == AnswerType.North)
+                                    if (NW.AnswerType == AnswerType.Nord)
                                     { _latD = 'N'; _latsign = true; ShownPositionPopup = true; }
                                     else if (NW.AnswerType == AnswerType.South)
                                     { _latD = 'S'; _latsign = true; ShownPositionPopup = true; }

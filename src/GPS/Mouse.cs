@@ -124,7 +124,7 @@ namespace WAW.GPS
                                     {
                                         try
                                         {
-                                            if (NMEA.Analyse(_serialPort.ReadLine()).Type != NMEA.NMEAType.Unknown)
+                                            if (NMEA.Analyse(_serialPort.ReadLine()).Type != NMEA.NMEAType.ERROR)
                                                 found = true;
                                         }
                                         catch (TimeoutException) { }
@@ -230,7 +230,7 @@ namespace WAW.GPS
                 {
                     NMEA.Answer nmea = NMEA.Analyse(_serialPort.ReadLine());
 
-                    if (nmea.Type != NMEA.NMEAType.Unknown)
+                    if (nmea.Type != NMEA.NMEAType.ERROR)
                         if (!UsedNMEATypes.Contains(nmea.Type))
                             UsedNMEATypes.Add(nmea.Type);
 
