@@ -71,12 +71,13 @@ namespace WAW.itshfbc
             }
         }
 
-        private const string itspath = "C:\\itshfbc\\";
-        private const string datpath = itspath + "run\\WhereandWhen.dat";
-        private const string outpath = itspath + @"run\WhereandWhen.out";
-        private const string icepacpart = itspath + @"bin_win\Icepacw.exe";
-        private const string voacappart = itspath + @"bin_win\Voacapw.exe";
-        private const string rec533part = itspath + @"bin_win\Rec533w.exe";
+        // Ordner des Programms, Einstellung ITSHFBCPath (Vorgabe C:\itshfbc\)
+        private static string itspath => Properties.Settings.Default.ITSHFBCPath;
+        private static string datpath => itspath + "run\\WhereandWhen.dat";
+        private static string outpath => itspath + @"run\WhereandWhen.out";
+        private static string icepacpart => itspath + @"bin_win\Icepacw.exe";
+        private static string voacappart => itspath + @"bin_win\Voacapw.exe";
+        private static string rec533part => itspath + @"bin_win\Rec533w.exe";
         
         //COEFFS
         private const string COEFFS = "URSI";
