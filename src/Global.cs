@@ -93,7 +93,7 @@ namespace WAW
 
                 Frequencies = new Dictionary<string, List<double>>();
                 // Frequencies.txt neben der exe: je Zeile ein Name und bis zu 11 Frequenzen in kHz.
-                foreach (string line in File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(Global).Assembly.Location), "Frequencies.txt")))
+                foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Frequencies.txt")))
                 {
                     string[] parts = line.Split(';');
                     Frequencies[parts[0]] = parts.Skip(1).Select(f => Convert.ToDouble(f, CultureInfo.InvariantCulture)).ToList();
