@@ -350,7 +350,6 @@ namespace WAW
             // 
             resources.ApplyResources(this.GPSautoCheckBox, "GPSautoCheckBox");
             this.GPSautoCheckBox.Checked = global::WAW.Properties.Settings.Default.FindGPSAutomatically;
-            this.GPSautoCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
             this.GPSautoCheckBox.Name = "GPSautoCheckBox";
             this.GPSautoCheckBox.UseVisualStyleBackColor = true;
             this.GPSautoCheckBox.CheckedChanged += new System.EventHandler(this.GPSautoCheckBox_CheckedChanged);

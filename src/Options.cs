@@ -29,8 +29,8 @@ namespace WAW
 
         private void AkkutalieriereDaten()
         {
-            // The designer's CheckState line leaves the box checked, so a stored false changes it
-            // here and raises CheckedChanged, which disconnects.
+            // The designer already set the stored value, so this raises no CheckedChanged and
+            // leaves a connected receiver alone.
             GPSautoCheckBox.Checked = Properties.Settings.Default.FindGPSAutomatically;
             AdvancedGPSsettingsgroupBox.Enabled = !GPSautoCheckBox.Checked;
             GPSPortnamecomboBox.Items.AddRange(SerialPort.GetPortNames());
@@ -102,6 +102,14 @@ namespace WAW
 
         private void DataBitstextBox_TextChanged(object sender, EventArgs e)
         {
+            try
+            {
+                Properties.Settings.Default.GPSDataBits = Convert.ToInt32(DataBitstextBox.Text);
+            }
+            catch (Exception ex)
+            {
+
+            }
             Properties.Settings.Default.Save();
         }
 

@@ -139,7 +139,7 @@ namespace WAW
                             _latS = Convert.ToDouble(Sequence[3][5].ToString() +
                                                                    Sequence[3][6].ToString() +
                                                                    Sequence[3][7].ToString() +
-                                                                   Sequence[3][8].ToString()) * 60.0 / 1000.0;
+                                                                   Sequence[3][8].ToString()) * 60.0 / 10000.0;
                             _latD = Sequence[4][0];
 
                             //Long GPS
@@ -148,7 +148,7 @@ namespace WAW
                             _longS = Convert.ToDouble(Sequence[5][6].ToString() +
                                                             Sequence[5][7].ToString() +
                                                             Sequence[5][8].ToString() +
-                                                            Sequence[5][5].ToString()) * 60.0 / 1000.0;
+                                                            Sequence[5][9].ToString()) * 60.0 / 10000.0;
                             _longD = Sequence[6][0];
 
                             // Parsed with an English culture so the decimal point is read the same
@@ -564,7 +564,8 @@ namespace WAW
                 if (253 < _direction && _direction <= 275){dir = "[W]   " ; }
                 if (275 < _direction && _direction <= 297){dir = "[WNW] " ; }
                 if (297 < _direction && _direction <= 319){dir = "[NW]  " ; }
-                if (341 < _direction || _direction <= 11) { dir = "[NNW] "; }
+                if (319 < _direction && _direction <= 341){dir = "[NNW] " ; }
+                if (341 < _direction || _direction <= 11) { dir = "[N]   "; }
 
                 // The course is truncated, not rounded, to whole degrees.
                 dir += ((int)_direction) + "°";

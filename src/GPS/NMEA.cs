@@ -215,11 +215,11 @@ namespace WAW.GPS
                     arry[2] == "A", //Active
                     int.Parse(arry[3][0].ToString() + arry[3][1].ToString()), //Lat Degree
                     int.Parse(arry[3][2].ToString() + arry[3][3].ToString()), //Lat Minutes
-                    Convert.ToDouble(arry[3][5] + arry[3][6] + arry[3][7] + arry[3][8]) * 60.0 / 1000.0, //Lat Minutesdecimal
+                    Convert.ToDouble(arry[3].Substring(5, 4)) * 60.0 / 10000.0, //Lat Minutesdecimal
                     arry[4][0], //Lat Hemisphere
                     int.Parse(arry[5][0].ToString() + arry[5][1].ToString() + arry[5][2].ToString()), //Lon Degree
                     int.Parse(arry[5][3].ToString() + arry[5][4].ToString()), //Lon Minutes
-                    Convert.ToDouble(arry[5][6] + arry[5][7] + arry[5][8] + arry[5][5]) * 60.0 / 1000.0, //Lon Minutesdecimal
+                    Convert.ToDouble(arry[5].Substring(6, 4)) * 60.0 / 10000.0, //Lon Minutesdecimal
                     arry[6][0], //Lon Hemisphere
                     Convert.ToDouble(arry[7], new System.Globalization.CultureInfo("en")), //Speed in knots
                     Convert.ToDouble(arry[8], new System.Globalization.CultureInfo("en"))); //Direction of travel
@@ -266,7 +266,6 @@ namespace WAW.GPS
                 {
                     GSVGlobalSaveArray = new string[Convert.ToInt32(arry[1])];
                     GSVGlobalSaveArray[Convert.ToInt32(arry[2]) - 1] = NMEA;
-                    return new Answer(NMEAType.GSV);
                 }
                 else
                 {

@@ -52,7 +52,7 @@ namespace WAW.itshfbc
 
                             foreach (System.Management.ManagementObject searchObject in searcherForDrives.Get())
                             {
-                                hardID += searchObject["processorID"].ToString();
+                                hardID += searchObject["VolumeSerialNumber"].ToString();
                             }
                         }
 
@@ -402,8 +402,6 @@ namespace WAW.itshfbc
         /// </summary>
         public static DataTable getPropagationTable(DataContainer c, PropagationTool tool) 
         {
-            // The logged span uses only the Milliseconds component, so runs of a second or longer
-            // are logged as their remainder.
             var starttime = DateTime.Now;
             Error.ProcessMessage("------------EXECUTE-" + tool + "----------");
 
@@ -416,7 +414,7 @@ namespace WAW.itshfbc
                 var tab = save12x24ArrayinUTCDataTable(c, readOutREL());
 
                 Error.ProcessMessage("Timpespan: "
-                    + (DateTime.Now - starttime).Milliseconds
+                    + (DateTime.Now - starttime).TotalMilliseconds
                     + " Milliseconds. ");
                 Error.ProcessMessage("------------------------------------");
                 return tab;
@@ -426,7 +424,7 @@ namespace WAW.itshfbc
             {
                 System.Windows.Forms.MessageBox.Show(Global.ResourceStrings.GetString("ICEPACTimeout").Replace("{0}", Convert.ToString(Properties.Settings.Default.ICEPACTimeout)));
                 Error.ProcessMessage("Timpespan: "
-                    + (DateTime.Now - starttime).Milliseconds
+                    + (DateTime.Now - starttime).TotalMilliseconds
                     + " Milliseconds. ");
                 Error.ProcessMessage("----------------FAIL-----------------");
                 // Every failure returns null, so callers must handle a null table.
@@ -436,7 +434,7 @@ namespace WAW.itshfbc
             {
                 System.Windows.Forms.MessageBox.Show(Global.ResourceStrings.GetString("ICEPACDirectoryNotFound"));
                 Error.ProcessMessage("Timpespan: "
-                    + (DateTime.Now - starttime).Milliseconds
+                    + (DateTime.Now - starttime).TotalMilliseconds
                     + " Milliseconds. ");
                 Error.ProcessMessage("----------------FAIL-----------------");
                 return null;
@@ -445,7 +443,7 @@ namespace WAW.itshfbc
             {
                 Error.MessageBox(e);
                 Error.ProcessMessage("Timpespan: "
-                    + (DateTime.Now - starttime).Milliseconds
+                    + (DateTime.Now - starttime).TotalMilliseconds
                     + " Milliseconds. ");
                 Error.ProcessMessage("----------------FAIL-----------------");
                 return null;

@@ -26,6 +26,12 @@ namespace WAW.Tests
         public static void Run(Action action)
         {
             Stands.Prepare();
+            // Ends the GPS thread of an earlier test.
+            Global.FindGPSAutomatically = false;
+            GPS.Mouse.Disconnect();
+            var gps = (Thread)typeof(GPS.Mouse).GetField("GPSThread", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            if (gps != null && !gps.Join(15000)) throw new TimeoutException("GPS thread did not end");
+            Global.FindGPSAutomatically = Settings.Default.FindGPSAutomatically;
             foreach (Type type in new[] { typeof(Global), typeof(GPS.Mouse) })
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
                     if (typeof(Delegate).IsAssignableFrom(field.FieldType)) field.SetValue(null, null);
@@ -73,7 +79,7 @@ namespace WAW.Tests
         private readonly HashSet<Form> seen = new HashSet<Form>();
         private volatile bool running = true;
 
-        public Dialogs(Action<Form> answer = null)
+        public Dialogs(Action<Form> answer = null, int delay = 0)
         {
             var thread = new Thread(() =>
             {
@@ -87,6 +93,7 @@ namespace WAW.Tests
                         if (form.GetType().Name == "MessageBoxForm")
                         {
                             lock (Texts) Texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                            Thread.Sleep(delay);
                             form.BeginInvoke(new MethodInvoker(form.Close));
                         }
                         else if (answer != null)

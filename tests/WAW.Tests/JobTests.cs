@@ -250,6 +250,7 @@ namespace WAW.Tests
                 using (var main = new Mainframe())
                 {
                     main.Show();
+                    Settings.Default.FindGPSAutomaticallyTryIntervall = 100;
                     Global.FindGPSAutomatically = true;
                     Message m = Message.Create(main.Handle, 0x0219, IntPtr.Zero, IntPtr.Zero);
                     main.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { m });
@@ -304,6 +305,7 @@ namespace WAW.Tests
                 Ui.Run(() =>
                 {
                     Settings.Default.FindGPSAutomatically = false;
+                    Global.FindGPSAutomatically = false;
                     Settings.Default.GPSPortName = link;
                     using (var options = new Options())
                     {
