@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -143,8 +141,11 @@ namespace WAW.Tests
                 int port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
                 server = Stubs.Server.Start("http://localhost:" + port + "/", "87", "SFU", Reports);
-                foreach (SettingsProperty p in Settings.Default.Properties)
-                    Settings.Default[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
+                // Settings as on a fresh install: Mono keeps them in <company>/WAW.Tests_*/user.config
+                foreach (string company in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)))
+                    foreach (string dir in Directory.GetDirectories(company, "WAW.Tests_*"))
+                        Directory.Delete(dir, true);
+                Settings.Default.Reload();
                 Settings.Default["InternetAddress"] = "http://localhost:" + port + "/";
                 Settings.Default["ITSHFBCPath"] = Engine;
             }

@@ -57,7 +57,10 @@ namespace WAW.Tests
                     Ui.Call(main, "Receiver_Leave", main, EventArgs.Empty);
 
                     Assert.Equal("013°24'E", Global.Receiver.LongStringM);
-                    Assert.Equal("52°31'N", Settings.Default.ReceiverLatKords);
+                    Settings.Default.Save();
+                    var stored = new Settings();
+                    Assert.Equal("52°31'N", stored.ReceiverLatKords);
+                    Assert.Equal("ICEPAC", stored.PropagationTool);
                     double nm = Global.Emitter.getDistance(Global.Receiver);
                     Assert.Contains(string.Format("{0:0} km", nm * Position.NMINKM), Ui.Get<Label>(main, "Distancelabel").Text);
                 }
@@ -190,7 +193,8 @@ namespace WAW.Tests
         {
             Ui.Run(() =>
             {
-                using (new Dialogs())
+                Settings.Default.PropagationTool = "ICEPAC";
+                using (var dialogs = new Dialogs())
                 using (var main = new Mainframe())
                 using (var options = new Options())
                 {
@@ -198,7 +202,7 @@ namespace WAW.Tests
                     Assert.Null(grid.DataSource);
                     Ui.Get<ComboBox>(options, "PropagationToolcomboBox").SelectedIndex = 1;
                     Assert.Equal("VOCAP", Settings.Default.PropagationTool);
-                    Assert.NotNull(grid.DataSource);
+                    Assert.True(grid.DataSource != null, dialogs.All);
                 }
                 Settings.Default.PropagationTool = "ICEPAC";
             });
