@@ -4,6 +4,7 @@
 # stand-in, and runs the program under Mono. Settings through the environment:
 #   WAW_PORT (8040), SUN_VALUE (120), SUN_UNIT (SSN), GPS_PORT (/dev/ttyUSB0), GPS_LAT, GPS_LON
 set -e
+export LANG=${LANG:-C.UTF-8}
 cd "$(dirname "$0")/.."
 root=$PWD
 port=${WAW_PORT:-8040}
