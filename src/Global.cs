@@ -297,7 +297,7 @@ namespace WAW
                 }
                 else
                 {
-                    throw new ArgumentOutOfRangeException("UTC-Value out of range. ");
+                    throw new ArgumentOutOfRangeException("value", "UTC-Value out of range. ");
                 }
             }
         }

@@ -88,16 +88,14 @@ namespace WAW
         {
             try
             {
-                // Save runs before the assignment, so a new baud rate reaches disk only at a later
-                // Save, such as the one in Dispose. Text that is not an Int32, including an empty
-                // box, keeps the previous rate.
-                Properties.Settings.Default.Save();
+                // Text that is not an Int32, including an empty box, keeps the previous rate.
                 Properties.Settings.Default.GPSBaudRate = Convert.ToInt32(BoundratetextBox.Text);
             }
             catch (Exception ex)
             {
 
             }
+            Properties.Settings.Default.Save();
         }
 
         private void DataBitstextBox_TextChanged(object sender, EventArgs e)
@@ -166,10 +164,10 @@ namespace WAW
             try
             {
                 // Setting the text on load also runs this. Empty or non-numeric text shows the
-                // message and keeps the previous timeout.
+                // message and keeps the previous timeout, as does a number too large for an Int32.
                 Properties.Settings.Default.ICEPACTimeout = Convert.ToInt32(PropagationTimeOuttextBox.Text);
             }
-            catch (FormatException ex)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show(Global.ResourceStrings.GetString("PropagationTimeOutFormat"));
             }

@@ -170,11 +170,11 @@ namespace WAW
                         // Non RMC sentences yield a zero position that stays unsigned.
                         _longG = 0;
                         _longM = 0;
-                        _longD = 'N';
+                        _longD = 'W';
 
                         _latG = 0;
                         _latM = 0;
-                        _latD = 'W';
+                        _latD = 'N';
 
                         _time = DateTime.UtcNow;
                         _speed = 0.0;
@@ -620,10 +620,11 @@ namespace WAW
         /// </summary>
         public double getDistance(Position to)
         {
-            return EARTHRADIUS * Math.Acos(
+            // Rounding can push the cosine of a zero distance above 1, so it is capped there.
+            return EARTHRADIUS * Math.Acos(Math.Min(1.0,
                 Math.Sin((LatDouble * Math.PI) / 180) * Math.Sin((to.LatDouble * Math.PI) / 180) +
                 Math.Cos((LatDouble * Math.PI) / 180) * Math.Cos((to.LatDouble * Math.PI) / 180) *
-                Math.Cos((to.LongDouble - LongDouble) * Math.PI / 180));
+                Math.Cos((to.LongDouble - LongDouble) * Math.PI / 180)));
         }
 
         /// <summary>

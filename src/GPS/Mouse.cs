@@ -222,13 +222,17 @@ namespace WAW.GPS
         private static void ReadInLoop()
         {
             int counter = 0;
-            // A timeout or read error keeps the loop going; it ends only when the port closes or
-            // Disconnect is called.
+            // A timeout keeps the loop going; it ends when the port closes, Disconnect is called or
+            // a read error shows that the receiver is gone.
             while (_serialPort.IsOpen && _continue)
             {
                 try
                 {
-                    NMEA.Answer nmea = NMEA.Analyse(_serialPort.ReadLine());
+                    string line = _serialPort.ReadLine();
+                    // Under Mono an unplugged receiver gives empty lines at once instead of an
+                    // IOException.
+                    if (line == "") return;
+                    NMEA.Answer nmea = NMEA.Analyse(line);
 
                     if (nmea.Type != NMEA.NMEAType.ERROR)
                         if (!UsedNMEATypes.Contains(nmea.Type))
@@ -264,6 +268,7 @@ namespace WAW.GPS
                 catch (IOException)
                 {
                     //Ausstecken oder Treiberunterbrechung
+                    return;
                 }
                 catch (System.NullReferenceException)
                 {

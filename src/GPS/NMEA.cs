@@ -259,10 +259,10 @@ namespace WAW.GPS
                 {
                     return new Answer();
                 }
-                // The first sentence seen sizes the buffer from its total-count field. For
-                // example, "3" allows sentences 1 to 3, and the first sentence need not be number
-                // 1.
-                if (GSVGlobalSaveArray == null)
+                // The first sentence seen, and every sentence number 1, starts a new group and sizes
+                // the buffer from its total-count field. For example, "3" allows sentences 1 to 3,
+                // so a group that lost a sentence is not completed by the next group's sentences.
+                if (GSVGlobalSaveArray == null || Convert.ToInt32(arry[2]) == 1)
                 {
                     GSVGlobalSaveArray = new string[Convert.ToInt32(arry[1])];
                     GSVGlobalSaveArray[Convert.ToInt32(arry[2]) - 1] = NMEA;
@@ -314,8 +314,10 @@ namespace WAW.GPS
                         try
                         {
                             id = Convert.ToInt32(arry2[i]);
-                            alt = Convert.ToInt32(arry2[i + 1]);
-                            azi = Convert.ToInt32(arry2[i + 2]);
+                            // Empty elevation and azimuth fields, as receivers send them for a
+                            // satellite not yet located, are stored as 0 like an empty SNR.
+                            alt = arry2[i + 1] == "" ? 0 : Convert.ToInt32(arry2[i + 1]);
+                            azi = arry2[i + 2] == "" ? 0 : Convert.ToInt32(arry2[i + 2]);
                             try
                             {
                                 snr = Convert.ToInt32(arry2[i + 3].Split('*')[0]);

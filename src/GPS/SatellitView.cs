@@ -30,20 +30,20 @@ namespace WAW.GPS
             Graphics pe = e.Graphics;
             using (Pen pen = new Pen(Color.RoyalBlue))
             {
-                Point middlePoint = new Point(this.Size.Width / 2, this.Size.Height);
+                Point middlePoint = new Point(this.Size.Width / 2, this.Size.Height / 2);
                 Size spielraum = new Size(270, 270);
                 // Outer ring: 270 across gives radius 135, the same scale as getSinusPolarPoint,
                 // so it marks elevation 0°. On the default 330x330 size it is centred at
                 // (165,165).
-                pe.DrawEllipse(pen, new Rectangle(new Point(middlePoint.X - spielraum.Width / 2, middlePoint.X - spielraum.Height / 2), spielraum));
+                pe.DrawEllipse(pen, new Rectangle(new Point(middlePoint.X - spielraum.Width / 2, middlePoint.Y - spielraum.Height / 2), spielraum));
                 double value = Math.Sin(Math.PI / 3);
                 // 270 * sin(60°) ≈ 233.8 across, radius ≈ 116.9 = 135 * cos(30°), so this is the
                 // 30° elevation ring.
-                pe.DrawEllipse(pen, new Rectangle(new Point((int)(middlePoint.X - spielraum.Width * value / 2), (int)(middlePoint.X - spielraum.Height * value / 2)), new Size((int)(spielraum.Width * value), (int)(spielraum.Height * value))));
+                pe.DrawEllipse(pen, new Rectangle(new Point((int)(middlePoint.X - spielraum.Width * value / 2), (int)(middlePoint.Y - spielraum.Height * value / 2)), new Size((int)(spielraum.Width * value), (int)(spielraum.Height * value))));
                 value = Math.Sin(Math.PI / 6);
                 // 270 * sin(30°) = 135 across, radius 67.5 = 135 * cos(60°), so this is the 60°
                 // elevation ring.
-                pe.DrawEllipse(pen, new Rectangle(new Point((int)(middlePoint.X - spielraum.Width * value / 2), (int)(middlePoint.X - spielraum.Height * value / 2)), new Size((int)(spielraum.Width * value), (int)(spielraum.Height * value))));
+                pe.DrawEllipse(pen, new Rectangle(new Point((int)(middlePoint.X - spielraum.Width * value / 2), (int)(middlePoint.Y - spielraum.Height * value / 2)), new Size((int)(spielraum.Width * value), (int)(spielraum.Height * value))));
                 pe.DrawLine(pen, new Point(this.Size.Width / 2, 0), new Point(this.Size.Width / 2, this.Size.Height));
                 pe.DrawLine(pen, new Point(0, this.Size.Height / 2), new Point(this.Size.Width, this.Size.Height / 2));
             }
@@ -56,11 +56,13 @@ namespace WAW.GPS
                     pe.DrawString("180°", schrift, brush, this.Size.Width / 2 + 3, this.Size.Height - 20);
                     pe.DrawString("270°", schrift, brush, 0, this.Size.Height / 2);
                     double value = Math.PI / 4.0;
-                    float x = (float)(this.Size.Width / 2 + Math.Sin(value) * 45);
-                    float y = (float)(this.Size.Height / 2 - Math.Cos(value) * 45 - 15);
+                    // The labels give the zenith angle of the rings: radius 135 * sin(zenith), the
+                    // scale of getSinusPolarPoint.
+                    float x = (float)(this.Size.Width / 2 + Math.Sin(value) * 135 * Math.Sin(Math.PI / 6));
+                    float y = (float)(this.Size.Height / 2 - Math.Cos(value) * 135 * Math.Sin(Math.PI / 6) - 15);
                     pe.DrawString("30°", schrift, brush, x, y);
-                    x = (float)(this.Size.Width / 2 + Math.Sin(value) * 90);
-                    y = (float)(this.Size.Height / 2 - Math.Cos(value) * 90 - 15);
+                    x = (float)(this.Size.Width / 2 + Math.Sin(value) * 135 * Math.Sin(Math.PI / 3));
+                    y = (float)(this.Size.Height / 2 - Math.Cos(value) * 135 * Math.Sin(Math.PI / 3) - 15);
                     pe.DrawString("60°", schrift, brush, x, y);
                     x = (float)(this.Size.Width / 2 + Math.Sin(value) * 135);
                     y = (float)(this.Size.Height / 2 - Math.Cos(value) * 135 - 15);

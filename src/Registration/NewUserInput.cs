@@ -75,7 +75,7 @@ namespace WAW.Registration
                 errorProvider1.SetError(CountrycomboBox, "dawd");
                 erlaubt = false;
             }
-            string strRegex = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,4})+)$";
+            string strRegex = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$";
             if (!Regex.IsMatch(emailtextBox.Text, strRegex))
             {
                 Console.WriteLine("4 - " + (!Regex.IsMatch(emailtextBox.Text, strRegex)).ToString());

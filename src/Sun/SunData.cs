@@ -304,10 +304,10 @@ namespace WAW.Sun
                 }
                 // Uses x = SFU - 67, so SFU 67 gives 0. SFU 150 gives x = 83 and 133.63 - 37.01 +
                 // 7.91 = 104.53, which is returned as 105. Convert.ToInt32 rounds a double to the
-                // nearest integer.
+                // nearest integer. SFU 63 to 66 would give less than 0 and return SSN_min.
                 if (this.Valid && this._unit == SunDataUnit.SFU)
                 {
-                    return Convert.ToInt32(1.61 * (this._Value - 67.0) - Math.Pow(0.0733 * (this._Value - 67.0), 2.0) + Math.Pow(0.024 * (this._Value - 67.0), 3.0), new System.Globalization.CultureInfo("en"));
+                    return Math.Max(SSN_min, Convert.ToInt32(1.61 * (this._Value - 67.0) - Math.Pow(0.0733 * (this._Value - 67.0), 2.0) + Math.Pow(0.024 * (this._Value - 67.0), 3.0), new System.Globalization.CultureInfo("en")));
                 }
                 // TSI, SFI and out-of-range SFU values throw here.
                 throw new NotImplementedException();

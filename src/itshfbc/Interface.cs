@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using WAW.GPS;
 
@@ -236,13 +237,15 @@ namespace WAW.itshfbc
             process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process.Start();
             int pcounter = 0;
-            // The process is polled every 20 ms; after about TimeOut/20 polls a TimeoutException
-            // is thrown and the engine process is left running.
+            // The process is polled every 20 ms; after about TimeOut/20 polls the engine process is
+            // ended and a TimeoutException is thrown.
             while (!process.HasExited)
             {
                 System.Threading.Thread.Sleep(20);
                 if (pcounter > (c.TimeOut/20))
                 {
+                    process.Kill();
+                    process.Close();
                     throw new System.TimeoutException("ICEPAC nach " + c.TimeOut + "ms  nicht beendet. ");
                 }
                 pcounter++;
@@ -277,9 +280,8 @@ namespace WAW.itshfbc
                     }
                 }
 
-                // The array has a fixed size of 24 rows, so more than 24 REL lines would overflow
-                // it, and fewer leave null rows that break the transpose below.
-                rel1 = new int[24][];
+                // One row per REL line, so fewer hours requested give a shorter row per frequency.
+                rel1 = new int[textInMemory.Count][];
                
 
                 int row = 0;
@@ -301,12 +303,12 @@ namespace WAW.itshfbc
                 }
 
                 // The first column of each REL line is skipped, so the transposed result has one
-                // row per frequency and 24 hourly entries. cols comes from the last line that was
+                // row per frequency and one entry per hour. cols comes from the last line that was
                 // read.
                 finalArray = new int[cols - 1][];
                 for (int k = cols - 2; k >= 0; k--)
                 {
-                    finalArray[k] = new int[24];
+                    finalArray[k] = new int[rel1.Length];
                     row = 0;
                     foreach (int[] t in rel1)
                     {
@@ -383,10 +385,10 @@ namespace WAW.itshfbc
                 for (int i = 0; i < array.Length; i++)
                 {
                     table.Rows.Add();
-                    // This assumes that the result rows are in the same order as c.FREQUENCIES and
-                    // that no zero frequency was skipped between them.
-                    table.Rows[i][0] = c.FREQUENCIES[i];
-                    for (int j = 0; j < 24; j++)
+                    // The result rows are in the order of the frequencies that saveDatdata wrote:
+                    // of the first 11, those above 0 and below 100 MHz.
+                    table.Rows[i][0] = c.FREQUENCIES.Take(11).Where(f => f / 1000 > 0 && f / 1000 < 100).ElementAt(i);
+                    for (int j = 0; j < array[i].Length; j++)
                     {
                         // Adding 24 before the modulo keeps the index non-negative for offsets
                         // down to -24.

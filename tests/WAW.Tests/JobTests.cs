@@ -235,6 +235,13 @@ namespace WAW.Tests
                         Mouse.Disconnect();
                         Assert.True(Ui.Until(() => Mouse.Status == Mouse.GPSStatus.Disconnected));
                         Assert.True(Ui.Until(() => Ui.Get<Label>(main, "GPSStatuslabel").Text == "GPS: not connected"));
+
+                        // The receiver is unplugged while it is read.
+                        Mouse.Connect();
+                        Assert.True(Ui.Until(() => Mouse.Status == Mouse.GPSStatus.Connected));
+                        socat.Kill();
+                        Assert.True(Ui.Until(() => Mouse.Status == Mouse.GPSStatus.Disconnected));
+                        Assert.True(Ui.Until(() => Ui.Get<Label>(main, "GPSStatuslabel").Text == "GPS: not connected"));
                         Global.GPSDataImport = false;
                     }
                     Global.FindGPSAutomatically = true;
@@ -242,7 +249,7 @@ namespace WAW.Tests
             }
             finally
             {
-                socat.Kill();
+                if (!socat.HasExited) socat.Kill();
             }
         }
 
@@ -383,7 +390,7 @@ namespace WAW.Tests
 
                     Ui.Get<TextBox>(input, "nametextBox").Text = "Muster";
                     Ui.Get<TextBox>(input, "firstnametextBox").Text = "Erika";
-                    Ui.Get<TextBox>(input, "emailtextBox").Text = "erika@example.org";
+                    Ui.Get<TextBox>(input, "emailtextBox").Text = "erika@mail.example.museum";
                     ComboBox country = Ui.Get<ComboBox>(input, "CountrycomboBox");
                     country.Text = (string)country.Items[0];
                     Ui.Get<Button>(input, "Applybutton").PerformClick();

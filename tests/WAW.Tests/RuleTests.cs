@@ -44,6 +44,9 @@ namespace WAW.Tests
             Assert.Equal(new[] { 5, 12, 17, 24, 29 }, group.SatellitList.Select(s => s.PRN).ToArray());
             Assert.Equal(0, group.SatellitList.Last().SNR);
 
+            var unlocated = NMEA.Analyse("$GPGSV,1,1,02,05,,,40,12,30,200,25*7A") as NMEA.SatellitInfo;
+            Assert.Equal(new[] { 5, 12 }, unlocated.SatellitList.Select(s => s.PRN).ToArray());
+
             Assert.Equal(NMEA.NMEAType.ERROR, NMEA.Analyse("$GPGSV,1,1,03,05,60,045,40*7A").Type);
             Assert.Equal(NMEA.NMEAType.ERROR, NMEA.Analyse("$G").Type);
         }
@@ -76,6 +79,7 @@ namespace WAW.Tests
             Global.Receiver = unsigned;
             Assert.Same(before, Global.Receiver);
             Assert.Equal(60, new Position("010°00'E", "10°00'N").getDistance(new Position("010°00'E", "11°00'N")), 0);
+            Assert.Equal(0, new Position("009°59'E", "53°01'N").getDistance(new Position("009°59'E", "53°01'N")));
         }
 
         [Fact]
@@ -119,6 +123,34 @@ namespace WAW.Tests
         }
 
         [Fact]
+        public void TheTableLabelsTheFrequenciesWrittenAndTakesTheHoursTheEngineGave()
+        {
+            Ui.Run(() =>
+            {
+                using (new Dialogs())
+                {
+                    var c = new DataContainer();
+                    c.UtcOffset = 0;
+                    c.FREQUENCIES = new List<double> { 7100, 14200 };
+                    DataTable full = Interface.getPropagationTable(c, Interface.PropagationTool.ICEPAC);
+                    c.FREQUENCIES = new List<double> { 0, 7100, 14200 };
+                    DataTable zero = Interface.getPropagationTable(c, Interface.PropagationTool.ICEPAC);
+                    c.TIME2 = 12;
+                    DataTable half = Interface.getPropagationTable(c, Interface.PropagationTool.ICEPAC);
+
+                    Assert.Equal(2, half.Rows.Count);
+                    Assert.Equal(new[] { "7100", "14200" }, zero.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+                    for (int r = 0; r < 2; r++)
+                        for (int j = 1; j <= 24; j++)
+                        {
+                            Assert.Equal(full.Rows[r][j], zero.Rows[r][j]);
+                            Assert.Equal(j <= 12 ? full.Rows[r][j] : DBNull.Value, half.Rows[r][j]);
+                        }
+                }
+            });
+        }
+
+        [Fact]
         public void EngineTimeoutAndMissingFolderGiveTheirMessages()
         {
             Ui.Run(() =>
@@ -128,6 +160,8 @@ namespace WAW.Tests
                     var c = new DataContainer();
                     c.TimeOut = 1;
                     Settings.Default.ICEPACTimeout = 1;
+                    string output = Stands.Engine + "run/WhereandWhen.out";
+                    File.Delete(output);
                     Assert.Null(Interface.getPropagationTable(c, Interface.PropagationTool.ICEPAC));
                     Settings.Default["ITSHFBCPath"] = Path.Combine(Path.GetTempPath(), "no-itshfbc") + "/";
                     Assert.Null(Interface.getPropagationTable(new DataContainer(), Interface.PropagationTool.ICEPAC));
@@ -136,6 +170,9 @@ namespace WAW.Tests
                     Assert.True(Ui.Until(() => dialogs.Texts.Count == 2));
                     Assert.Equal("The propagation engine did not finish within 1 milliseconds.", dialogs.Texts[0]);
                     Assert.Equal("The folder of the propagation engine (ITSHFBC) was not found.", dialogs.Texts[1]);
+                    // The engine was ended at the timeout, so it wrote no output afterwards.
+                    System.Threading.Thread.Sleep(1500);
+                    Assert.False(File.Exists(output));
                 }
             });
         }
