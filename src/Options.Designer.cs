@@ -276,7 +276,7 @@ namespace WAW
             resources.ApplyResources(this.ParitycomboBox, "ParitycomboBox");
             this.ParitycomboBox.Name = "ParitycomboBox";
             this.ParitycomboBox.Text = global::WAW.Properties.Settings.Default.GPSParity;
-            this.ParitycomboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.ParitycomboBox.SelectedIndexChanged += new System.EventHandler(this.ParitycomboBox_SelectedIndexChanged);
             // 
             // Resetbutton
             // 

@@ -27,7 +27,7 @@ namespace WAW
         }
 
 
-        private void AkkutalieriereDaten()
+        private void AktualisiereDaten()
         {
             // The designer already set the stored value, so this raises no CheckedChanged and
             // leaves a connected receiver alone.
@@ -54,7 +54,7 @@ namespace WAW
 
         private void Options_Load(object sender, EventArgs e)
         {
-            AkkutalieriereDaten();
+            AktualisiereDaten();
         }
 
      
@@ -111,7 +111,7 @@ namespace WAW
             Properties.Settings.Default.Save();
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void ParitycomboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             Properties.Settings.Default.Save();
         }
