@@ -192,7 +192,7 @@ namespace WAW
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == WM_DEVICECHANGE)
-                Mouse.NewDeviece();
+                Mouse.NewDevice();
             base.WndProc(ref m);
         }
 

@@ -280,7 +280,7 @@ namespace WAW.GPS
         /// Gibt es ein neues Device? Dann neue Connection(). Auch Connect() soll und muss versuchen angeschlossenen
         /// Empfänger zu finden.
         /// </summary>
-        public static void NewDeviece()
+        public static void NewDevice()
         {
             if (!Global.FindGPSAutomatically) return;
             if (!_serialPort.IsOpen)

@@ -76,9 +76,9 @@ namespace WAW.itshfbc
         private static string itspath => Properties.Settings.Default.ITSHFBCPath;
         private static string datpath => itspath + "run\\WhereandWhen.dat";
         private static string outpath => itspath + @"run\WhereandWhen.out";
-        private static string icepacpart => itspath + @"bin_win\Icepacw.exe";
-        private static string voacappart => itspath + @"bin_win\Voacapw.exe";
-        private static string rec533part => itspath + @"bin_win\Rec533w.exe";
+        private static string icepacpath => itspath + @"bin_win\Icepacw.exe";
+        private static string voacappath => itspath + @"bin_win\Voacapw.exe";
+        private static string rec533path => itspath + @"bin_win\Rec533w.exe";
         
         //COEFFS
         private const string COEFFS = "URSI";
@@ -123,7 +123,7 @@ namespace WAW.itshfbc
             }
         }
 
-        private static void CreatOutFile()
+        private static void CreateOutFile()
         {
             try
             {
@@ -222,10 +222,10 @@ namespace WAW.itshfbc
             switch (tool)
             {
                 case PropagationTool.VOCAP:
-                    process.StartInfo.FileName = voacappart;
+                    process.StartInfo.FileName = voacappath;
                     break;
                 case PropagationTool.ICEPAC:
-                    process.StartInfo.FileName = icepacpart;
+                    process.StartInfo.FileName = icepacpath;
                     break;
             }
 
