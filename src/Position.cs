@@ -85,7 +85,7 @@ namespace WAW
                     }
                 }
                 _latG = LatG; _latM = LatM; _latS = LatS; _latD = LatD;
-                _longG = LongG; _longM = LongM; _longS = LongS; _longD = LongD; ;
+                _longG = LongG; _longM = LongM; _longS = LongS; _longD = LongD;
                 _speed = Speed;
                 _direction = Direction;
             }
@@ -325,7 +325,7 @@ namespace WAW
                 else DirG = -1;
 
                 // East is positive and west negative. 12°30'0" W gives -(12 + 30/60) = -12.5.
-                return DirG * ((double)_longG + ((double)_longM / 60.0) + ((double)_longS / 3600.0));
+                return DirG * (_longG + (_longM / 60.0) + (_longS / 3600.0));
             }
             set
             {
@@ -359,7 +359,7 @@ namespace WAW
                 else dir = -1;
 
                 // North is positive and south negative. 48°30' N gives 48.5.
-                return dir * ((double)_latG + ((double)_latM / 60.0) + ((double)_latS / 3600.0));
+                return dir * (_latG + (_latM / 60.0) + (_latS / 3600.0));
             }
             set
             {
