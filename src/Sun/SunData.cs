@@ -350,9 +350,7 @@ namespace WAW.Sun
                 {
                     case "1.0.0.1":
                         {
-                            string typeofsun;
-                            typeofsun = dataarray[2];
-                            switch (typeofsun)
+                            switch (dataarray[2])
                             {
                                 case "SFU":
                                     type = SunDataUnit.SFU;
